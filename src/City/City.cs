@@ -3,10 +3,10 @@ using System.Data;
 using System.Text;
 using System.Collections;
 
-using _38_2_Rallevia.CRM.Websharp.Data;
+using _mireLia.Websharp.Data;
 using System.Data.OleDb;
 using System.Collections.Specialized;
-using _38_2_Rallevia.CRM.Core;
+using _mireLia.DOL;
 
 namespace _38_2_Rallevia.CRM.DOL
 {

@@ -994,14 +994,4 @@ namespace _mireLia.DOL {
 
  #endregion
 
-	internal	static class SqlText
-	{
-		// Doubles single quotes so a value stays inside its SQL string literal.
-		public static string Escape(string value)
-		{
-			if (value==null) return null;
-			return value.Replace("'", "''");
-		}
-	}
-
 }

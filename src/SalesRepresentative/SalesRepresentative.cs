@@ -1,7 +1,7 @@
 using System;
-using _38_2_Rallevia.CRM.Websharp.Data;
-using _38_2_Rallevia.CRM.Core;
-using _38_2_Rallevia.CRM.Components;
+using _mireLia.Websharp.Data;
+using _mireLia.DOL;
+using _mireLia.Components;
 using System.Collections;
 using System.Data.OleDb;
 

@@ -1,6 +1,6 @@
 using System;
-using _38_2_Rallevia.CRM.Websharp.Data;
-using _38_2_Rallevia.CRM.Components;
+using _mireLia.Websharp.Data;
+using _mireLia.Components;
 using System.Collections.Specialized;
 using System.Text;
 using System.Security.Permissions;
