@@ -71,8 +71,9 @@ namespace _mireLia.DOL
 			DataAccess db = DataAccessFactory.CreateDataAccess();
 			try
 			{
+				db.Open();
 				int ret;
-				string SQL = "";
+				string SQL = "UPDATE 38_Province SET province_name = '" + (ProvinceName ?? "").Replace("'", "''") + "' WHERE province_id = " + ID;
 				ret = db.ExecuteNonQuery(SQL);
 				db.Close();
 				return ret;

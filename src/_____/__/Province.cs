@@ -119,9 +119,9 @@ namespace _38_2_Rallevia.CRM.DOL
       
 			try
 			{
-				
+				dataAccess.Open();
 				int returnValue;
-				String sql = "";
+				String sql = "UPDATE 38_Province SET province_name = '" + (ProvinceName ?? string.Empty).Replace("'", "''") + "' WHERE province_id = " + ID;
 				
 				returnValue = dataAccess.ExecuteNonQuery(sql);
 				dataAccess.Close();
