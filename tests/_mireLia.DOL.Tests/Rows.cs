@@ -1,15 +1,22 @@
 using System;
+using System.Collections;
+using System.Linq;
 
 namespace _mireLia.DOL.Tests
 {
 	/// <summary>
-	/// Rows of the tests' own, with names no other test uses.
+	/// Rows of the tests' own, with names no other test uses, and what the tests read of them.
 	/// </summary>
 	internal static class Rows
 	{
 		public static string Unique(string prefix)
 		{
 			return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
+		}
+
+		public static string Quoted(string value)
+		{
+			return "'" + value.Replace("'", "''") + "'";
 		}
 
 		public static int AddProvince(string name)
@@ -21,6 +28,19 @@ namespace _mireLia.DOL.Tests
 				if (listed.ProvinceName == name)
 					return listed.ID;
 			throw new InvalidOperationException(name + " was not added.");
+		}
+
+		/// <summary>
+		/// The key of a row, read from its property named key (AdminID, LeadID, ...).
+		/// </summary>
+		public static int ID(object row, string key)
+		{
+			return (int)row.GetType().GetProperty(key).GetValue(row);
+		}
+
+		public static int[] IDs(IEnumerable rows, string key)
+		{
+			return rows.Cast<object>().Select(row => ID(row, key)).ToArray();
 		}
 	}
 }
