@@ -4,7 +4,7 @@
 # (no network), points DOL_CONNECTION_STRING at it, runs the command, then stops the server.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
-export PATH="$PATH:/usr/sbin:/usr/bin"
+export PATH="$PATH:/usr/sbin"
 if ! command -v mariadbd >/dev/null || ! command -v mariadb-install-db >/dev/null; then
 	export DEBIAN_FRONTEND=noninteractive
 	apt-get update -q
@@ -18,7 +18,7 @@ mariadb-install-db --no-defaults --datadir="$dir/data" --user="$user" \
 mariadbd --no-defaults --datadir="$dir/data" --socket="$dir/sock" --skip-networking \
 	--user="$user" --pid-file="$dir/pid" --log-error="$dir/error.log" >>"$dir/error.log" 2>&1 &
 pid=$!
-trap 'kill $pid; wait $pid || true; rm -rf "$dir"' EXIT
+trap 'kill $pid 2>/dev/null || true; wait $pid || true; rm -rf "$dir"' EXIT
 sql() { mariadb --no-defaults --socket="$dir/sock" -uroot "$@"; }
 for i in $(seq 60); do
 	sql -e 'SELECT 1' >/dev/null 2>&1 && break
