@@ -26,8 +26,6 @@ namespace _mireLia.Components
 			string sql = "SELECT " + fields + " FROM " + tableName;
 			if (whereClause != null && whereClause.Length > 0)
 				sql += " WHERE " + whereClause;
-			if (orderByCondition == null || orderByCondition.Length == 0)
-				orderByCondition = "[" + keyField + "] DESC";
 			return sql + " ORDER BY " + orderByCondition + " LIMIT " + pageSize + " OFFSET " + (pageIndex - 1) * pageSize;
 		}
 	}
