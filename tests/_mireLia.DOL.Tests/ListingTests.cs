@@ -25,7 +25,7 @@ namespace _mireLia.DOL.Tests
 				row.Add();
 			}
 			dynamic lister = Activator.CreateInstance(type);
-			string where = "[LastName]='" + lastName + "'";
+			string where = "[LastName]=" + Rows.Quoted(lastName);
 
 			int[] unpaged = Rows.IDs(lister.List(0, 0, where, null), key);
 			Assert.Equal(5, unpaged.Length);
