@@ -22,24 +22,33 @@ namespace _38_2_Rallevia.CRM.DOL
 		public City(int ID)
 		{
 			DataAccess da = DataAccessFactory.CreateDataAccess();
-			da.Open();
+			try
+			{
+				da.Open();
 
-			OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(
-				"SELECT * FROM [" +
-				"38_City" +
-				"] WHERE [city_id] = " + ID.ToString());
-			if (reader.Read())
-			{
-				LoadFromReader(reader);
-				reader.Close();
-				da.Close();
-			}
-			else
-			{
-				if (!reader.IsClosed)
+				OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(
+					"SELECT * FROM [" +
+					"38_City" +
+					"] WHERE [city_id] = " + ID.ToString());
+				if (reader.Read())
+				{
+					LoadFromReader(reader);
 					reader.Close();
-				da.Close();
-				throw (new ApplicationException("38_City does not exist."));
+					da.Close();
+				}
+				else
+				{
+					if (!reader.IsClosed)
+						reader.Close();
+					da.Close();
+					throw (new ApplicationException("38_City does not exist."));
+				}
+			}
+			catch (Exception e)
+			{
+				if (!da.IsClosed)
+					da.Close();
+				throw (e);
 			}
 		}
 

@@ -23,19 +23,27 @@ namespace _mireLia.DOL
 		public Province(int ID)
 		{
 			DataAccess db = DataAccessFactory.CreateDataAccess();
-			db.Open();
-			System.Data.OleDb.OleDbDataReader reader = (System.Data.OleDb.OleDbDataReader)db.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = '" + ID.ToString() + "'");
-			if(reader.Read())	
-				LoadFromReader(reader);
-			else {
-				if (!reader.IsClosed)
-					reader.Close();
-				if (!db.IsClosed)
-					db.Close();
-				throw(new ApplicationException("38_Province does not exist."));
+			try
+			{
+				db.Open();
+				System.Data.OleDb.OleDbDataReader reader = (System.Data.OleDb.OleDbDataReader)db.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = " + ID.ToString());
+				if(reader.Read())	
+					LoadFromReader(reader);
+				else {
+					if (!reader.IsClosed)
+						reader.Close();
+					if (!db.IsClosed)
+						db.Close();
+					throw(new ApplicationException("38_Province does not exist."));
+				}
+				reader.Close();
+				db.Close();
 			}
-			reader.Close();
-			db.Close();
+			catch (Exception e)
+			{
+				if (!db.IsClosed) db.Close();
+				throw(e);
+			}
 		}
 		
 		/// <summary>

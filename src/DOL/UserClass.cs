@@ -71,39 +71,55 @@ namespace _mireLia.DOL {
 		public SendTo(string LoginName)
 		{
 			DataAccess myDataAccess=DataAccessFactory.CreateDataAccess();
-			myDataAccess.Open();
-			OleDbDataReader reader;
-			reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [LoginName] = '"+SqlText.Escape(LoginName)+"'");
-			if (reader.Read()) 
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				myDataAccess.Close();
+				myDataAccess.Open();
+				OleDbDataReader reader;
+				reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [LoginName] = '"+SqlText.Escape(LoginName)+"'");
+				if (reader.Read()) 
+				{
+					LoadFromReader(reader);
+					reader.Close();
+					myDataAccess.Close();
+				}
+				else 
+				{
+					if (!reader.IsClosed) reader.Close();
+					myDataAccess.Close();
+					throw (new ApplicationException("SalesRepresentative does not exist."));
+				}
 			}
-			else 
+			catch(Exception ex)
 			{
-				if (!reader.IsClosed) reader.Close();
-				myDataAccess.Close();
-				throw (new ApplicationException("SalesRepresentative does not exist."));
+				if (!myDataAccess.IsClosed) myDataAccess.Close();
+				throw(ex);
 			}
 		}
 		public void newSendTo(int ID)
 		{
 			DataAccess myDataAccess=DataAccessFactory.CreateDataAccess();
-			myDataAccess.Open();
-			OleDbDataReader reader;
-			reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = "+ID );
-			if (reader.Read()) 
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				myDataAccess.Close();
+				myDataAccess.Open();
+				OleDbDataReader reader;
+				reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = "+ID );
+				if (reader.Read()) 
+				{
+					LoadFromReader(reader);
+					reader.Close();
+					myDataAccess.Close();
+				}
+				else 
+				{
+					if (!reader.IsClosed) reader.Close();
+					myDataAccess.Close();
+					throw (new ApplicationException("SalesRepresentative does not exist."));
+				}
 			}
-			else 
+			catch(Exception ex)
 			{
-				if (!reader.IsClosed) reader.Close();
-				myDataAccess.Close();
-				throw (new ApplicationException("SalesRepresentative does not exist."));
+				if (!myDataAccess.IsClosed) myDataAccess.Close();
+				throw(ex);
 			}
 		}
 
@@ -276,20 +292,28 @@ namespace _mireLia.DOL {
 		public Admin(int ID)
 		{
 			DataAccess myDataAccess=DataAccessFactory.CreateDataAccess();
-			myDataAccess.Open();
-			OleDbDataReader reader;
-			reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [Admin] WHERE [AdminID] = "+ ID.ToString());
-			if (reader.Read()) 
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				myDataAccess.Close();
+				myDataAccess.Open();
+				OleDbDataReader reader;
+				reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [Admin] WHERE [AdminID] = "+ ID.ToString());
+				if (reader.Read()) 
+				{
+					LoadFromReader(reader);
+					reader.Close();
+					myDataAccess.Close();
+				}
+				else 
+				{
+					if (!reader.IsClosed) reader.Close();
+					myDataAccess.Close();
+					throw (new ApplicationException("Admin does not exist."));
+				}
 			}
-			else 
+			catch(Exception ex)
 			{
-				if (!reader.IsClosed) reader.Close();
-				myDataAccess.Close();
-				throw (new ApplicationException("Admin does not exist."));
+				if (!myDataAccess.IsClosed) myDataAccess.Close();
+				throw(ex);
 			}
 		}
 

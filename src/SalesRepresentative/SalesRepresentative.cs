@@ -19,24 +19,33 @@ namespace _38_2_Rallevia.CRM.DOL
 		public SalesRepresentative(int ID)
 		{
 			DataAccess da = DataAccessFactory.CreateDataAccess();
-			da.Open();
+			try
+			{
+				da.Open();
 
-			OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(
-				"SELECT * FROM [" +
-				"SalesRepresentative" +
-				"] WHERE [SalesRepresentativeID] = " + ID.ToString());
-			if (reader.Read())
-			{
-				LoadFromReader(reader);
-				reader.Close();
-				da.Close();
+				OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(
+					"SELECT * FROM [" +
+					"SalesRepresentative" +
+					"] WHERE [SalesRepresentativeID] = " + ID.ToString());
+				if (reader.Read())
+				{
+					LoadFromReader(reader);
+					reader.Close();
+					da.Close();
+				}
+				else
+				{
+				    if (!reader.IsClosed)
+				        reader.Close();
+					da.Close();
+					throw (new ApplicationException("Admin does not exist."));
+				}
 			}
-			else
+			catch (Exception e)
 			{
-			    if (!reader.IsClosed)
-			        reader.Close();
-				da.Close();
-				throw (new ApplicationException("Admin does not exist."));
+				if (!da.IsClosed)
+					da.Close();
+				throw (e);
 			}
 		}
 

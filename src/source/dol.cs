@@ -19,20 +19,29 @@ namespace _mireLia.DOL
 		public SalesRepresentative(int ID) 
 		{			
 			DataAccess da = DataAccessFactory.CreateDataAccess();
-			da.Open();
-			OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = " + ID.ToString());
-			if(reader.Read())
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				da.Close();
-			}
-			else
-			{
-				if(!reader.IsClosed)
+				da.Open();
+				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = " + ID.ToString());
+				if(reader.Read())
+				{
+					LoadFromReader(reader);
 					reader.Close();
-				da.Close();
-				throw(new System.ApplicationException("Admin does not exist."));
+					da.Close();
+				}
+				else
+				{
+					if(!reader.IsClosed)
+						reader.Close();
+					da.Close();
+					throw(new System.ApplicationException("Admin does not exist."));
+				}
+			}
+			catch(Exception e)
+			{
+				if(!da.IsClosed) 
+					da.Close();	
+				throw e;
 			}
 		}
 
@@ -450,20 +459,29 @@ namespace _mireLia.DOL
 		public TaLead(int ID) 
 		{			
 			DataAccess da = DataAccessFactory.CreateDataAccess();
-			da.Open();
-			OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader("SELECT * FROM [Lead] WHERE [LeadID] = " + ID.ToString());
-			if(reader.Read())
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				da.Close();
-			}
-			else
-			{
-				if(!reader.IsClosed)
+				da.Open();
+				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader("SELECT * FROM [Lead] WHERE [LeadID] = " + ID.ToString());
+				if(reader.Read())
+				{
+					LoadFromReader(reader);
 					reader.Close();
-				da.Close();
-				throw(new System.ApplicationException("Lead does not exist."));
+					da.Close();
+				}
+				else
+				{
+					if(!reader.IsClosed)
+						reader.Close();
+					da.Close();
+					throw(new System.ApplicationException("Lead does not exist."));
+				}
+			}
+			catch(Exception e)
+			{
+				if(!da.IsClosed) 
+					da.Close();	
+				throw e;
 			}
 		}
 

@@ -64,20 +64,28 @@ namespace _38_2_Rallevia.CRM.DOL
 		{
 			DataAccess dataAccess = DataAccessFactory.CreateDataAccess();
 
-			dataAccess.Open();
-			OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = '"+ID.ToString()+"'");
+			try
+			{
+				dataAccess.Open();
+				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = "+ID.ToString());
 	
-			if(reader.Read())
-			{
-				LoadFromReader(reader);
-				reader.Close();
-				dataAccess.Close();
+				if(reader.Read())
+				{
+					LoadFromReader(reader);
+					reader.Close();
+					dataAccess.Close();
+				}
+				else
+				{
+					if(!reader.IsClosed) reader.Close();
+					if(!dataAccess.IsClosed) dataAccess.Close();	
+					throw new ApplicationException("38_Province does not exist.");
+				}
 			}
-			else
+			catch(Exception ex)
 			{
-				if(!reader.IsClosed) reader.Close();
-				if(!dataAccess.IsClosed) dataAccess.Close();	
-				throw new ApplicationException("38_Province does not exist.");
+				if(!dataAccess.IsClosed) dataAccess.Close();
+				throw ex;
 			}
 		}
 

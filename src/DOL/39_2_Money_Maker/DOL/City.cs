@@ -18,20 +18,29 @@ namespace _mireLia.DOL
 		public City(int ID)
 		{
 			DataAccess dataAccess = DataAccessFactory.CreateDataAccess();
-			dataAccess.Open();
-			OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM [38_City] WHERE [city_id] = " + ID);
-			if(reader.Read())
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				dataAccess.Close();
-			}
-			else
-			{
-				if(!reader.IsClosed)
+				dataAccess.Open();
+				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM [38_City] WHERE [city_id] = " + ID);
+				if(reader.Read())
+				{
+					LoadFromReader(reader);
 					reader.Close();
-				dataAccess.Close();
-				throw(new ApplicationException("38_City does not exist."));
+					dataAccess.Close();
+				}
+				else
+				{
+					if(!reader.IsClosed)
+						reader.Close();
+					dataAccess.Close();
+					throw(new ApplicationException("38_City does not exist."));
+				}
+			}
+			catch(Exception ex)
+			{
+				if(!dataAccess.IsClosed)
+					dataAccess.Close();
+				throw(ex);
 			}
 		}
 

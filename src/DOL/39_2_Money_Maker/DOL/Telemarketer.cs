@@ -17,20 +17,29 @@ namespace _mireLia.DOL
 		public Telemarketer(int ID)
 		{
 			DataAccess dataAccess = DataAccessFactory.CreateDataAccess();
-			dataAccess.Open();
-			OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM [Telemarketer] WHERE [TelemarketerID] = " + ID);
-			if(reader.Read())
+			try
 			{
-				LoadFromReader(reader);
-				reader.Close();
-				dataAccess.Close();
-			}
-			else
-			{
-				if(!reader.IsClosed)
+				dataAccess.Open();
+				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM [Telemarketer] WHERE [TelemarketerID] = " + ID);
+				if(reader.Read())
+				{
+					LoadFromReader(reader);
 					reader.Close();
-				dataAccess.Close();
-				throw(new ApplicationException("Currency_Exchange_Message does not exist."));
+					dataAccess.Close();
+				}
+				else
+				{
+					if(!reader.IsClosed)
+						reader.Close();
+					dataAccess.Close();
+					throw(new ApplicationException("Currency_Exchange_Message does not exist."));
+				}
+			}
+			catch(Exception ex)
+			{
+				if(!dataAccess.IsClosed)
+					dataAccess.Close();
+				throw(ex);
 			}
 		}
 
