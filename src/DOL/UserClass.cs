@@ -560,10 +560,12 @@ namespace _mireLia.DOL {
 				if (pageIndex<=0 || pageSize<=0) 
 				{
 					//No Paging required   
+					if (orderByCondition==null || orderByCondition.Length==0)
+						orderByCondition="[AdminID] DESC";
 					if (whereClause==null  || whereClause.Length==0)
-						mSqlQuery="SELECT * FROM [Admin] "+" ORDER BY [AdminID] DESC";
+						mSqlQuery="SELECT * FROM [Admin] "+" ORDER BY "+orderByCondition;
 					else
-						mSqlQuery="SELECT * FROM [Admin] "+" WHERE "+whereClause+" ORDER BY [AdminID] DESC";
+						mSqlQuery="SELECT * FROM [Admin] "+" WHERE "+whereClause+" ORDER BY "+orderByCondition;
 				}
 				else
 				{

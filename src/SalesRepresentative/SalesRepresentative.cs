@@ -367,16 +367,18 @@ namespace _38_2_Rallevia.CRM.DOL
 			  
 				if (pageIndex <= 0 || pageSize <= 0)
 				{
+					if (orderByCondition == null || orderByCondition.Length == 0)
+						orderByCondition = "[SalesRepresentativeID] DESC";
 					if (whereClause == null || whereClause.Length == 0)
 						query = "SELECT * FROM [" +
 						"SalesRepresentative" +
-						"]  ORDER BY [SalesRepresentativeID] DESC";
+						"]  ORDER BY " + orderByCondition;
 					else
 						query = "SELECT * FROM [" +
 						"SalesRepresentative" +
 						"] " +
 						" WHERE " + whereClause + " " +
-				 		"ORDER BY [SalesRepresentativeID] DESC";
+				 		"ORDER BY " + orderByCondition;
 
 
 				}

@@ -304,11 +304,12 @@ namespace _mireLia.DOL
 				if(pageIndex<=0 || pageSize <=0)
 					// no paging
 				{
-					
+					if(orderByCondition==null || orderByCondition.Length==0)
+						orderByCondition = "[SalesRepresentativeID] DESC";
 					if(whereClause==null || whereClause.Length==0)
-						sqlString  =  "SELECT * FROM [SalesRepresentative]  ORDER BY [SalesRepresentativeID] DESC";
+						sqlString  =  "SELECT * FROM [SalesRepresentative]  ORDER BY " + orderByCondition;
 					else
-						sqlString  =  "SELECT * FROM [SalesRepresentative]  WHERE " + whereClause + " ORDER BY [SalesRepresentativeID] DESC";
+						sqlString  =  "SELECT * FROM [SalesRepresentative]  WHERE " + whereClause + " ORDER BY " + orderByCondition;
 				}
 				else
 				{
@@ -599,11 +600,12 @@ namespace _mireLia.DOL
 				if(pageIndex<=0 || pageSize <=0)
 					// no paging
 				{
-					
+					if(orderByCondition==null || orderByCondition.Length==0)
+						orderByCondition = "[LeadID] DESC";
 					if(whereClause==null || whereClause.Length==0)
-						sqlString  =  "SELECT * FROM [Lead]  ORDER BY [LeadID] DESC";
+						sqlString  =  "SELECT * FROM [Lead]  ORDER BY " + orderByCondition;
 					else
-						sqlString  =  "SELECT * FROM [Lead]  WHERE " + whereClause + " ORDER BY [LeadID] DESC";
+						sqlString  =  "SELECT * FROM [Lead]  WHERE " + whereClause + " ORDER BY " + orderByCondition;
 				}
 				else
 				{

@@ -341,13 +341,15 @@ namespace _mireLia.DOL
 				String sqlStatement = "";
 				if(pageIndex<=0||pageSize<=0)
 				{
+					if(orderByCondition==null||orderByCondition.Length==0)
+						orderByCondition = "[TelemarketerID] DESC";
 					if(whereClause==null||whereClause.Length==0)
 						sqlStatement = "SELECT * FROM [Telemarketer] "+
-							" ORDER BY [TelemarketerID] DESC";
+							" ORDER BY " + orderByCondition;
 					else
 						sqlStatement = "SELECT * FROM [Telemarketer] " +
 							" WHERE " + whereClause + 
-							" ORDER BY [TelemarketerID] DESC";
+							" ORDER BY " + orderByCondition;
 				}
 				else
 				{
