@@ -26,7 +26,7 @@ namespace _38_2_Rallevia.CRM.DOL
 			{
 				da.Open();
 
-				OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(
+				OleDbDataReader reader = da.ExecuteReader(
 					"SELECT * FROM [" +
 					"38_City" +
 					"] WHERE [city_id] = " + ID.ToString());
@@ -108,7 +108,7 @@ namespace _38_2_Rallevia.CRM.DOL
 				_query = "SELECT * FROM [" +
 					"38_City" +
 					"] WHERE [city_id]=" + ID;
-				reader = (OleDbDataReader)da.ExecuteReader(_query);
+				reader = da.ExecuteReader(_query);
 				if (reader.Read())
 				{
 					LoadFromReader(reader);
@@ -145,7 +145,7 @@ namespace _38_2_Rallevia.CRM.DOL
 
 				da.Open();
 				_query = "SELECT [city_id],[city_name] FROM [38_City] ORDER BY [city_id] ASC";
-				reader = (OleDbDataReader)da.ExecuteReader(_query);
+				reader = da.ExecuteReader(_query);
 				while (reader.Read())
 				{
 					NVC.Add(reader["city_id"].ToString(), reader["city_name"].ToString());
@@ -177,7 +177,7 @@ namespace _38_2_Rallevia.CRM.DOL
 				_query = "SELECT * FROM [" +
 					"38_City" +
 					"] ORDER BY [city_id] ASC";
-				reader = (OleDbDataReader)da.ExecuteReader(_query);
+				reader = da.ExecuteReader(_query);
 				while (reader.Read())
 				{
 					Object = new City();
@@ -217,7 +217,7 @@ namespace _38_2_Rallevia.CRM.DOL
 						"38_City" +
 						"] WHERE " + whereClause + " ORDER BY [city_id] ASC";
 
-				reader = (OleDbDataReader)da.ExecuteReader(_query);
+				reader = da.ExecuteReader(_query);
 				while (reader.Read())
 				{
 					Object = new City();

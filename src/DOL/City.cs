@@ -21,7 +21,7 @@ namespace _mireLia.DOL
 			try
 			{
 				dataAccess.Open();
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM [38_City] WHERE [city_id] = " + ID);
+				OleDbDataReader reader = dataAccess.ExecuteReader("SELECT * FROM [38_City] WHERE [city_id] = " + ID);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -106,7 +106,7 @@ namespace _mireLia.DOL
 				dataAccess.Open();
 				string sqlStatement = "SELECT * FROM [38_City]" +
 				" WHERE [city_id]=" + ID;
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -141,7 +141,7 @@ namespace _mireLia.DOL
 				dataAccess.Open();
 				string sqlStatement = "SELECT [city_id]," +
 				"[city_name] FROM [38_City] ORDER BY [city_id] ASC";
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				while(reader.Read())
 				{
 					nvc.Add(reader["city_id"].ToString(),reader["city_name"].ToString());
@@ -168,7 +168,7 @@ namespace _mireLia.DOL
 			{
 				dataAccess.Open();
 				string sqlStatement = "SELECT * FROM [38_City] ORDER BY [city_id] ASC";
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				while(reader.Read())
 				{
 					_records = new City();
@@ -202,7 +202,7 @@ namespace _mireLia.DOL
 				else
 					sqlStatement = "SELECT * FROM [38_City] WHERE " + whereClause + " ORDER BY [city_id] ASC";
 
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				while(reader.Read())
 				{
 					_records = new City();

@@ -26,7 +26,7 @@ namespace _mireLia.DOL
 			try
 			{
 				db.Open();
-				System.Data.OleDb.OleDbDataReader reader = (System.Data.OleDb.OleDbDataReader)db.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = " + ID.ToString());
+				System.Data.OleDb.OleDbDataReader reader = db.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = " + ID.ToString());
 				if(reader.Read())	
 					LoadFromReader(reader);
 				else {
@@ -128,7 +128,7 @@ namespace _mireLia.DOL
 				db.Open();
 				string SQL = "SELECT * FROM 38_Province WHERE province_id=" + ID;
 				
-				System.Data.OleDb.OleDbDataReader reader =  (System.Data.OleDb.OleDbDataReader)db.ExecuteReader(SQL);
+				System.Data.OleDb.OleDbDataReader reader =  db.ExecuteReader(SQL);
 				if (reader.Read())
 				{
 					LoadFromReader(reader);					
@@ -167,7 +167,7 @@ namespace _mireLia.DOL
 				string SQL;
 				SQL = "SELECT * FROM [38_Province] ORDER BY [province_id] ASC";
 
-				System.Data.OleDb.OleDbDataReader reader = (System.Data.OleDb.OleDbDataReader)db.ExecuteReader(SQL);
+				System.Data.OleDb.OleDbDataReader reader = db.ExecuteReader(SQL);
 				while (reader.Read()) 
 				{
 					retNV.Add(reader["province_id"].ToString(), reader["province_name"].ToString()); 
@@ -201,7 +201,7 @@ namespace _mireLia.DOL
 				string SQL;
 				SQL = "SELECT * FROM 38_Province";
 	
-				System.Data.OleDb.OleDbDataReader reader = (System.Data.OleDb.OleDbDataReader)db.ExecuteReader(SQL);
+				System.Data.OleDb.OleDbDataReader reader = db.ExecuteReader(SQL);
 				while (reader.Read()) 
 				{
 					a_Province = new Province();

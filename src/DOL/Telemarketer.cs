@@ -20,7 +20,7 @@ namespace _mireLia.DOL
 			try
 			{
 				dataAccess.Open();
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM [Telemarketer] WHERE [TelemarketerID] = " + ID);
+				OleDbDataReader reader = dataAccess.ExecuteReader("SELECT * FROM [Telemarketer] WHERE [TelemarketerID] = " + ID);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -169,7 +169,7 @@ namespace _mireLia.DOL
 				dataAccess.Open();
 				string sqlStatement = "SELECT * FROM [Telemarketer] " +
 				" WHERE [TelemarketerID]=" + TelemarketerID;
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -202,7 +202,7 @@ namespace _mireLia.DOL
 				dataAccess.Open();
 				string sqlStatement = "SELECT * FROM [Telemarketer] " +
 				" WHERE [LoginName]='" + EscapeSql(LoginName) + "'";
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -235,7 +235,7 @@ namespace _mireLia.DOL
 				dataAccess.Open();
 				string sqlStatement = "SELECT * FROM [Telemarketer] " +
 				" WHERE [EmailAddress]='" + EscapeSql(EmailAddress) + "'";
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -269,7 +269,7 @@ namespace _mireLia.DOL
                 dataAccess.Open();
                 string sqlStatement = "SELECT * FROM [Telemarketer] " +
                 " WHERE [LoginName]='" + EscapeSql(LoginName) + "'";
-                OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+                OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
                 if (reader.Read())
                 {
                     if (!reader.IsClosed)
@@ -286,7 +286,7 @@ namespace _mireLia.DOL
                 dataAccess.Open();
                  sqlStatement = "SELECT * FROM [SalesRepresentative] " +
                 " WHERE [LoginName]='" + EscapeSql(LoginName) + "'";
-                 reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+                 reader = dataAccess.ExecuteReader(sqlStatement);
                 if (reader.Read())
                 {
                     if (!reader.IsClosed)
@@ -302,7 +302,7 @@ namespace _mireLia.DOL
                 dataAccess.Open();
                 sqlStatement = "SELECT * FROM [Admin] " +
                 " WHERE [LoginName]='" + EscapeSql(LoginName) + "'";
-                reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+                reader = dataAccess.ExecuteReader(sqlStatement);
                 if (reader.Read())
                 {
                     if (!reader.IsClosed)
@@ -368,7 +368,7 @@ namespace _mireLia.DOL
 							sqlStatement = sqlStatement = FastPageing.GetPageingSQL(pageSize,pageIndex, "[Telemarketer]", "*", "TelemarketerID", whereClause, orderByCondition);
 					}
 				}
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				while(reader.Read())
 				{
 					_telemarketer = new Telemarketer();
@@ -402,7 +402,7 @@ namespace _mireLia.DOL
 				else
 					sqlStatement = "SELECT COUNT(*) AS total FROM [Telemarketer] " +
 						" WHERE " + whereClause;
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(sqlStatement);
+				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				if(reader.Read())
 				{
 					iCount = reader.GetInt32(0);

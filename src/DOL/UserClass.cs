@@ -75,7 +75,7 @@ namespace _mireLia.DOL {
 			{
 				myDataAccess.Open();
 				OleDbDataReader reader;
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [LoginName] = '"+SqlText.Escape(LoginName)+"'");
+				reader=myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [LoginName] = '"+SqlText.Escape(LoginName)+"'");
 				if (reader.Read()) 
 				{
 					LoadFromReader(reader);
@@ -102,7 +102,7 @@ namespace _mireLia.DOL {
 			{
 				myDataAccess.Open();
 				OleDbDataReader reader;
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = "+ID );
+				reader=myDataAccess.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = "+ID );
 				if (reader.Read()) 
 				{
 					LoadFromReader(reader);
@@ -148,7 +148,7 @@ namespace _mireLia.DOL {
 				myDataAccess.Open();
 
 				string mSqlQuery="SELECT * FROM SalesRepresentative";
-				OleDbDataReader reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				OleDbDataReader reader=myDataAccess.ExecuteReader(mSqlQuery);
 				while(reader.Read()) 
 				{
 					mSendTo=new SendTo();
@@ -296,7 +296,7 @@ namespace _mireLia.DOL {
 			{
 				myDataAccess.Open();
 				OleDbDataReader reader;
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader("SELECT * FROM [Admin] WHERE [AdminID] = "+ ID.ToString());
+				reader=myDataAccess.ExecuteReader("SELECT * FROM [Admin] WHERE [AdminID] = "+ ID.ToString());
 				if (reader.Read()) 
 				{
 					LoadFromReader(reader);
@@ -414,7 +414,7 @@ namespace _mireLia.DOL {
 				
 				OleDbDataReader reader;
 				string mSqlQuery="SELECT * FROM [Admin] " +" WHERE [AdminID]="+AdminID;
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					LoadFromReader(reader);
@@ -444,7 +444,7 @@ namespace _mireLia.DOL {
 				
 				OleDbDataReader reader;
 				string mSqlQuery="SELECT * FROM [Admin] "+" WHERE [EmailAddress]='"+SqlText.Escape(EmailAddress)+"'";
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					LoadFromReader(reader);
@@ -473,7 +473,7 @@ namespace _mireLia.DOL {
 				
 				OleDbDataReader reader;
 				string mSqlQuery="SELECT * FROM [Admin] "+" WHERE [LoginName]='"+SqlText.Escape(LoginName)+"'";
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					LoadFromReader(reader);
@@ -503,7 +503,7 @@ namespace _mireLia.DOL {
 				
 				OleDbDataReader reader;
 				string mSqlQuery="SELECT * FROM [Telemarketer] "+" WHERE [LoginName]='"+SqlText.Escape(LoginName)+"'";
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					if (!reader.IsClosed) reader.Close();
@@ -514,7 +514,7 @@ namespace _mireLia.DOL {
 				myDataAccess.Close();
 				myDataAccess.Open();
 				mSqlQuery="SELECT * FROM [SalesRepresentative] "+" WHERE [LoginName]='"+SqlText.Escape(LoginName)+"'";
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					if (!reader.IsClosed) reader.Close();
@@ -525,7 +525,7 @@ namespace _mireLia.DOL {
 				myDataAccess.Close();
 				myDataAccess.Open();
 				mSqlQuery="SELECT * FROM [Admin] "+" WHERE [LoginName]='"+SqlText.Escape(LoginName)+"'";
-				reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					if (!reader.IsClosed) reader.Close();
@@ -595,7 +595,7 @@ namespace _mireLia.DOL {
 				}
 
 
-				OleDbDataReader reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				OleDbDataReader reader=myDataAccess.ExecuteReader(mSqlQuery);
 				while(reader.Read()) 
 				{
 					mAdmin=new Admin();
@@ -670,7 +670,7 @@ namespace _mireLia.DOL {
 				else
 					mSqlQuery="SELECT COUNT(*) AS total FROM [Admin] "+" WHERE "+whereClause;
 
-				OleDbDataReader reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				OleDbDataReader reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					nResult=reader.GetInt32(0);
@@ -703,7 +703,7 @@ namespace _mireLia.DOL {
 
 				mSqlQuery="SELECT COUNT(*) AS total FROM [RespAgreement]";
 
-				OleDbDataReader reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				OleDbDataReader reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					nResult=reader.GetInt32(0);
@@ -738,7 +738,7 @@ namespace _mireLia.DOL {
 
 				mSqlQuery="select count(*) from (select distinct HomeNumber from RespClient)";
 
-				OleDbDataReader reader=(OleDbDataReader)myDataAccess.ExecuteReader(mSqlQuery);
+				OleDbDataReader reader=myDataAccess.ExecuteReader(mSqlQuery);
 				if (reader.Read()) 
 				{
 					nResult=reader.GetInt32(0);

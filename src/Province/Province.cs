@@ -67,7 +67,7 @@ namespace _38_2_Rallevia.CRM.DOL
 			try
 			{
 				dataAccess.Open();
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = "+ID.ToString());
+				OleDbDataReader reader = dataAccess.ExecuteReader("SELECT * FROM 38_Province WHERE province_id = "+ID.ToString());
 	
 				if(reader.Read())
 				{
@@ -178,7 +178,7 @@ namespace _38_2_Rallevia.CRM.DOL
 			{   
 				dataAccess.Open();
 				String selectQuery = "SELECT * FROM 38_Province WHERE province_id=" + ID;
-				OleDbDataReader rdr = (OleDbDataReader)dataAccess.ExecuteReader(selectQuery);
+				OleDbDataReader rdr = dataAccess.ExecuteReader(selectQuery);
 			
 				if(rdr.Read()) 
 				{
@@ -217,7 +217,7 @@ namespace _38_2_Rallevia.CRM.DOL
 			{   
 				dataAccess.Open();
 				String selectQuery = "SELECT * FROM [38_Province] ORDER BY [province_id] ASC";
-				OleDbDataReader rdr = (OleDbDataReader)dataAccess.ExecuteReader(selectQuery);
+				OleDbDataReader rdr = dataAccess.ExecuteReader(selectQuery);
 			
 				while(rdr.Read()) 
 				{
@@ -249,7 +249,7 @@ namespace _38_2_Rallevia.CRM.DOL
 			{   
 				dataAccess.Open();
 				string selectQuery = "SELECT * FROM 38_Province";
-				OleDbDataReader reader = (OleDbDataReader)dataAccess.ExecuteReader(selectQuery);
+				OleDbDataReader reader = dataAccess.ExecuteReader(selectQuery);
 			
 				while(reader.Read())
 				{

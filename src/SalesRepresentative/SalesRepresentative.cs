@@ -23,7 +23,7 @@ namespace _38_2_Rallevia.CRM.DOL
 			{
 				da.Open();
 
-				OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(
+				OleDbDataReader reader = da.ExecuteReader(
 					"SELECT * FROM [" +
 					"SalesRepresentative" +
 					"] WHERE [SalesRepresentativeID] = " + ID.ToString());
@@ -182,7 +182,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"SalesRepresentative" +
 					"] " +
 					" WHERE [SalesRepresentativeID]=" + SalesRepresentativeID;
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					LoadFromReader(reader);
@@ -219,7 +219,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"SalesRepresentative" +
 					"] " +
 					" WHERE [LoginName]='" + EscapeQuotes(LoginName) + "'";
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					LoadFromReader(reader);
@@ -255,7 +255,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"SalesRepresentative" +
 					"] " +
 					" WHERE [EmailAddress]='" + EscapeQuotes(EmailAddress) + "'";
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					LoadFromReader(reader);
@@ -293,7 +293,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"Telemarketer" +
 					"] " +
 					" WHERE [LoginName]='" + EscapeQuotes(LoginName) + "'";
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					if (!reader.IsClosed)
@@ -311,7 +311,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"SalesRepresentative" +
 					"] " +
 					" WHERE [LoginName]='" + EscapeQuotes(LoginName) + "'";
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					if (!reader.IsClosed)
@@ -329,7 +329,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"Admin" +
 					"] " +
 					" WHERE [LoginName]='" + EscapeQuotes(LoginName) + "'";
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					if (!reader.IsClosed)
@@ -405,7 +405,7 @@ namespace _38_2_Rallevia.CRM.DOL
 
 				}
 
-				reader = (OleDbDataReader)da.ExecuteReader(query);
+				reader = da.ExecuteReader(query);
 				while (reader.Read())
 				{
 					Object = new SalesRepresentative();
@@ -482,7 +482,7 @@ namespace _38_2_Rallevia.CRM.DOL
 					"SalesRepresentative" +
 					"] " +
 						" WHERE " + whereClause;
-				OleDbDataReader reader = (OleDbDataReader)da.ExecuteReader(query);
+				OleDbDataReader reader = da.ExecuteReader(query);
 				if (reader.Read())
 				{
 					count = reader.GetInt32(0);

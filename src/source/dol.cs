@@ -22,7 +22,7 @@ namespace _mireLia.DOL
 			try
 			{
 				da.Open();
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = " + ID.ToString());
+				OleDbDataReader reader =  da.ExecuteReader("SELECT * FROM [SalesRepresentative] WHERE [SalesRepresentativeID] = " + ID.ToString());
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -117,7 +117,7 @@ namespace _mireLia.DOL
 				
 				string sqlString =  "SELECT * FROM [SalesRepresentative]  WHERE [SalesRepresentativeID]=" + SalesRepresentativeID;
 
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);	
@@ -154,7 +154,7 @@ namespace _mireLia.DOL
 				
 				string sqlString =  "SELECT * FROM [SalesRepresentative]  WHERE [LoginName]='" + SqlText.Escape(LoginName) + "'";
 
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);	
@@ -190,7 +190,7 @@ namespace _mireLia.DOL
 				
 				string sqlString =  "SELECT * FROM [SalesRepresentative]  WHERE [EmailAddress]='" + SqlText.Escape(EmailAddress) + "'";
 
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);	
@@ -227,7 +227,7 @@ namespace _mireLia.DOL
 				
 				string sqlString =  "SELECT * FROM [Telemarketer]  WHERE [LoginName]='" + SqlText.Escape(LoginName) + "'";
 
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					if(!reader.IsClosed) 
@@ -246,7 +246,7 @@ namespace _mireLia.DOL
 				
 				sqlString =  "SELECT * FROM [SalesRepresentative]  WHERE [LoginName]='" + SqlText.Escape(LoginName) + "'";
 
-				reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					if(!reader.IsClosed) 
@@ -265,7 +265,7 @@ namespace _mireLia.DOL
 				
 				sqlString =  "SELECT * FROM [Admin]  WHERE [LoginName]='" + SqlText.Escape(LoginName) + "'";
 
-				reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					if(!reader.IsClosed) 
@@ -330,7 +330,7 @@ namespace _mireLia.DOL
 				}
 				
 				}
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				while(reader.Read())
 				{
 					SalesRepresentative = new SalesRepresentative(); 
@@ -404,7 +404,7 @@ namespace _mireLia.DOL
 					sqlString =  "SELECT COUNT(*) AS total FROM [SalesRepresentative]";
 				else
 					sqlString =  "SELECT COUNT(*) AS total FROM [SalesRepresentative]  WHERE " + whereClause;
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				
 				if(reader.Read())
 				{
@@ -463,7 +463,7 @@ namespace _mireLia.DOL
 			try
 			{
 				da.Open();
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader("SELECT * FROM [Lead] WHERE [LeadID] = " + ID.ToString());
+				OleDbDataReader reader =  da.ExecuteReader("SELECT * FROM [Lead] WHERE [LeadID] = " + ID.ToString());
 				if(reader.Read())
 				{
 					LoadFromReader(reader);
@@ -558,7 +558,7 @@ namespace _mireLia.DOL
 				
 				string sqlString =  "SELECT * FROM [Lead]  WHERE [LeadID]=" + LeadID;
 
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				if(reader.Read())
 				{
 					LoadFromReader(reader);	
@@ -626,7 +626,7 @@ namespace _mireLia.DOL
 				}
 				
 				}
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				while(reader.Read())
 				{
 					TaLead = new TaLead(); 
@@ -716,7 +716,7 @@ namespace _mireLia.DOL
 					sqlString =  "SELECT COUNT(*) AS total FROM [Lead]";
 				else
 					sqlString =  "SELECT COUNT(*) AS total FROM [Lead]  WHERE " + whereClause;
-				OleDbDataReader reader =  (OleDbDataReader)da.ExecuteReader(sqlString);
+				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				
 				if(reader.Read())
 				{
