@@ -365,7 +365,7 @@ namespace _mireLia.DOL
 						if(orderByCondition==null||orderByCondition.Length==0)
 							sqlStatement = FastPageing.GetPageingSQL(pageSize,pageIndex, "[Telemarketer]", "*", "TelemarketerID", false,whereClause);
 						else
-							sqlStatement = sqlStatement = FastPageing.GetPageingSQL(pageSize,pageIndex, "[Telemarketer]", "*", "TelemarketerID", whereClause, orderByCondition);
+							sqlStatement = FastPageing.GetPageingSQL(pageSize,pageIndex, "[Telemarketer]", "*", "TelemarketerID", whereClause, orderByCondition);
 					}
 				}
 				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);

@@ -633,7 +633,6 @@ namespace _mireLia.DOL {
 				this.BirthDay= Convert.ToInt32(reader["BirthDay"].ToString());
 				this.Comments= reader["Comments"].ToString();
 				this.AdminType= reader["AdminType"].ToString();
-				this.EmailAddress= reader["EmailAddress"].ToString();
 				this.Status= reader["Status"].ToString();
 			}
 		}

@@ -399,7 +399,7 @@ namespace _38_2_Rallevia.CRM.DOL
 						   "SalesRepresentative" +
 						   "]", "*", "SalesRepresentativeID", false, whereClause);
 					else
-					query = 	query = FastPageing.GetPageingSQL(pageSize, pageIndex, "[" +
+					query = FastPageing.GetPageingSQL(pageSize, pageIndex, "[" +
 						   "SalesRepresentative" +
 						   "]", "*", "SalesRepresentativeID", whereClause, orderByCondition);
 

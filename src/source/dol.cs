@@ -326,7 +326,7 @@ namespace _mireLia.DOL
 					if(orderByCondition==null || orderByCondition.Length==0)
 						sqlString =  _mireLia.Components.FastPageing.GetPageingSQL(pageSize, pageIndex, "[SalesRepresentative]", "*", "SalesRepresentativeID", false, whereClause); 
 				else
-					sqlString = sqlString =  _mireLia.Components.FastPageing.GetPageingSQL(pageSize, pageIndex, "[SalesRepresentative]", "*", "SalesRepresentativeID", whereClause, orderByCondition); 
+					sqlString =  _mireLia.Components.FastPageing.GetPageingSQL(pageSize, pageIndex, "[SalesRepresentative]", "*", "SalesRepresentativeID", whereClause, orderByCondition); 
 				}
 				
 				}
@@ -622,7 +622,7 @@ namespace _mireLia.DOL
 					if(orderByCondition==null || orderByCondition.Length==0)
 						sqlString =  _mireLia.Components.FastPageing.GetPageingSQL(pageSize, pageIndex, "[Lead]", "*", "LeadID", false, whereClause); 
 				else
-					sqlString = sqlString =  _mireLia.Components.FastPageing.GetPageingSQL(pageSize, pageIndex, "[Lead]", "*", "LeadID", whereClause, orderByCondition); 
+					sqlString =  _mireLia.Components.FastPageing.GetPageingSQL(pageSize, pageIndex, "[Lead]", "*", "LeadID", whereClause, orderByCondition); 
 				}
 				
 				}
