@@ -165,7 +165,7 @@ namespace _38_2_Rallevia.CRM.DOL
 
 		public City_Collection List()
 		{
-			City Object;
+			City city;
 			City_Collection myColl = new City_Collection();
 			DataAccess da = DataAccessFactory.CreateDataAccess();
 			string _query;
@@ -180,9 +180,9 @@ namespace _38_2_Rallevia.CRM.DOL
 				reader = da.ExecuteReader(_query);
 				while (reader.Read())
 				{
-					Object = new City();
-					Object.LoadFromReader(reader);
-					myColl.Add(Object);
+					city = new City();
+					city.LoadFromReader(reader);
+					myColl.Add(city);
 				}
 				if (!reader.IsClosed)
 					reader.Close();
@@ -198,7 +198,7 @@ namespace _38_2_Rallevia.CRM.DOL
 		}
 		public City_Collection List(string whereClause)
 		{
-			City Object;
+			City city;
 			City_Collection myColl = new City_Collection();
 			DataAccess da = DataAccessFactory.CreateDataAccess();
 			string _query;
@@ -220,9 +220,9 @@ namespace _38_2_Rallevia.CRM.DOL
 				reader = da.ExecuteReader(_query);
 				while (reader.Read())
 				{
-					Object = new City();
-					Object.LoadFromReader(reader);
-					myColl.Add(Object);
+					city = new City();
+					city.LoadFromReader(reader);
+					myColl.Add(city);
 				}
 				if (!reader.IsClosed)
 					reader.Close();

@@ -161,8 +161,8 @@ namespace _mireLia.DOL
 
 		public City_Collection List()
 		{
-			City _records;
-			City_Collection _recordss = new City_Collection();
+			City city;
+			City_Collection cities = new City_Collection();
 			DataAccess dataAccess = DataAccessFactory.CreateDataAccess();
 			try
 			{
@@ -171,14 +171,14 @@ namespace _mireLia.DOL
 				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				while(reader.Read())
 				{
-					_records = new City();
-					_records.LoadFromReader(reader);
-					_recordss.Add(_records);
+					city = new City();
+					city.LoadFromReader(reader);
+					cities.Add(city);
 				}
 				if(!reader.IsClosed)
 					reader.Close();
 				dataAccess.Close();
-				return _recordss;
+				return cities;
 			}
 			catch(Exception ex)
 			{
@@ -190,8 +190,8 @@ namespace _mireLia.DOL
 
 		public City_Collection List(string whereClause)
 		{
-			City _records;
-			City_Collection _recordss = new City_Collection();
+			City city;
+			City_Collection cities = new City_Collection();
 			DataAccess dataAccess = DataAccessFactory.CreateDataAccess();
 			try
 			{
@@ -205,14 +205,14 @@ namespace _mireLia.DOL
 				OleDbDataReader reader = dataAccess.ExecuteReader(sqlStatement);
 				while(reader.Read())
 				{
-					_records = new City();
-					_records.LoadFromReader(reader);
-					_recordss.Add(_records);
+					city = new City();
+					city.LoadFromReader(reader);
+					cities.Add(city);
 				}
 				if(!reader.IsClosed)
 					reader.Close();
 				dataAccess.Close();
-				return _recordss;
+				return cities;
 			}
 			catch(Exception ex)
 			{

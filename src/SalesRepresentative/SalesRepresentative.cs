@@ -355,7 +355,7 @@ namespace _38_2_Rallevia.CRM.DOL
 		public SalesRepresentative_Collection List(int pageIndex, int pageSize, string whereClause,
 													 string orderByCondition)
 		{
-			SalesRepresentative Object;
+			SalesRepresentative salesRepresentative;
 			SalesRepresentative_Collection myColl = new SalesRepresentative_Collection();
 			DataAccess da = DataAccessFactory.CreateDataAccess();
 			string query;
@@ -408,9 +408,9 @@ namespace _38_2_Rallevia.CRM.DOL
 				reader = da.ExecuteReader(query);
 				while (reader.Read())
 				{
-					Object = new SalesRepresentative();
-					Object.LoadFromReader(reader);
-					myColl.Add(Object);
+					salesRepresentative = new SalesRepresentative();
+					salesRepresentative.LoadFromReader(reader);
+					myColl.Add(salesRepresentative);
 				}
 				if (!reader.IsClosed)
 					reader.Close();

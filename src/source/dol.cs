@@ -293,7 +293,7 @@ namespace _mireLia.DOL
 		
 		public SalesRepresentative_Collection List(int pageIndex, int pageSize, string whereClause, string orderByCondition)
 		{
-			SalesRepresentative SalesRepresentative;
+			SalesRepresentative salesRepresentative;
 			SalesRepresentative_Collection coll = new SalesRepresentative_Collection();
 			DataAccess da = DataAccessFactory.CreateDataAccess();	
 			try
@@ -333,9 +333,9 @@ namespace _mireLia.DOL
 				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				while(reader.Read())
 				{
-					SalesRepresentative = new SalesRepresentative(); 
-					SalesRepresentative.LoadFromReader(reader);
-					coll.Add(SalesRepresentative);
+					salesRepresentative = new SalesRepresentative(); 
+					salesRepresentative.LoadFromReader(reader);
+					coll.Add(salesRepresentative);
 				}
 				if(!reader.IsClosed) 
 					reader.Close();				
@@ -589,7 +589,7 @@ namespace _mireLia.DOL
 		
 		public TaLead_Collection List(int pageIndex, int pageSize, string whereClause, string orderByCondition)
 		{
-			TaLead TaLead;
+			TaLead lead;
 			TaLead_Collection coll = new TaLead_Collection();
 			DataAccess da = DataAccessFactory.CreateDataAccess();	
 			try
@@ -629,9 +629,9 @@ namespace _mireLia.DOL
 				OleDbDataReader reader =  da.ExecuteReader(sqlString);
 				while(reader.Read())
 				{
-					TaLead = new TaLead(); 
-					TaLead.LoadFromReader(reader);
-					coll.Add(TaLead);
+					lead = new TaLead(); 
+					lead.LoadFromReader(reader);
+					coll.Add(lead);
 				}
 				if(!reader.IsClosed) 
 					reader.Close();				
