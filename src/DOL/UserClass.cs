@@ -722,7 +722,7 @@ namespace _mireLia.DOL {
 		}
 
 
-		protected int Getfaminlytnumber()
+		protected int Getfamilynumber()
 		{
 
 			DataAccess myDataAccess=DataAccessFactory.CreateDataAccess();
